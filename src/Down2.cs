@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public partial class Down2 : MonoBehaviour
+{
+	void Start () 
+	{
+		// The force stays off until DownArrow is first held.
+		GetComponent<ConstantForce>().enabled = false;
+	}
+	
+	void Update () 
+	{
+		if(Input.GetKey(KeyCode.DownArrow))
+		{
+			// Sets the "S" Animator flag true only while DownArrow is held.
+			animation_bool = true;
+			GetComponent<Animator> ().SetBool("S", animation_bool);
+			GetComponent<ConstantForce>().enabled = true;
+		}
+		else
+		{
+			animation_bool = false;
+			GetComponent<Animator> ().SetBool("S", animation_bool);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public partial class Left2 : MonoBehaviour
+{
+	void Start ()
+	{
+		// The force stays off until LeftArrow is first held.
+		GetComponent<ConstantForce>().enabled = false;
+	}
+	
+	void Update ()
+	{
+		if(Input.GetKey(KeyCode.LeftArrow))
+		{
+			// Sets the "A" flag true only while LeftArrow is held.
+			animation_bool = true;
+			GetComponent<Animator>().SetBool("A", animation_bool);
+			GetComponent<ConstantForce>().enabled = true;
+		}
+		else
+		{
+			animation_bool = false;
+			GetComponent<Animator>().SetBool("A", animation_bool);
+		}
+	}
+}
