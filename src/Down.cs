@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class Down : MonoBehaviour
 {
+	public bool animation_bool;
 	void Start () 
 	{
 		// The force stays off until DownArrow is first held.

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class FollowTheBoy : MonoBehaviour
 {
+	public float speed;
+	public GameObject wayPoint;
+	public Vector3 target;
 	public FollowTheBoy()
 	{
 		speed = 1.5f;

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class Left2 : MonoBehaviour
 {
+	public bool animation_bool;
 	void Start ()
 	{
 		// The force stays off until LeftArrow is first held.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class MoveTheBoy : MonoBehaviour 
 {
+	public float speed;
 	public MoveTheBoy()
 	{
 		speed = 1.5f;

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class MoveTheFriend : MonoBehaviour 
 {	
+	public float cameraLerpTime, followStrength, interpVelocity;
+	public GameObject wayPoint;
+	public Vector3 offset, targetPos;
 	public MoveTheFriend()
 	{
 		cameraLerpTime = 0.1f;

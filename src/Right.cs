@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class Right : MonoBehaviour
 {
+	public bool animation_bool;
 
 	void Start () 
 	{

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class Right2 : MonoBehaviour
 {
+	public bool animation_bool;
 
 	void Start () 
 	{

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class Up : MonoBehaviour
 {
+	public bool animation_bool;
 	void Start ()
 	{
 		// The force stays off until UpArrow is first held.
