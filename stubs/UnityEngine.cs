@@ -72,14 +72,14 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>The host's part: the one scene of the process, and the call that runs a frame.</summary>
+	/// <summary>The host's part: the process's one scene, and the call that runs a frame.</summary>
 	public static class Scene
 	{
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 
 		public static void Clear() => objects.Clear();
 
-		/// <summary>Holds the keys, then calls Start on each enabled script's first frame, FixedUpdate, then Update.</summary>
+		/// <summary>Holds the keys; calls each enabled script's Start (first frame only), FixedUpdate, Update.</summary>
 		public static void RunFrame(float deltaTime, params KeyCode[] keys)
 		{
 			Time.deltaTime = deltaTime;

@@ -1,8 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The stand-in's scene is one for the process: the tests share this class, so they run one at
-// a time, and each starts from an empty scene.
+// The scene is one for the process: one class, so the tests run one at a time.
 public class ScriptTests
 {
 	const float Frame = 1 / 60f;
@@ -20,9 +19,9 @@ public class ScriptTests
 		Assert.Equal(-boy.speed * Frame, boy.transform.position.x, 5);
 		Assert.Equal(boy.speed * Frame, boy.transform.position.y, 5);
 
+		Vector3 before = boy.transform.position;
 		Scene.RunFrame(Frame, KeyCode.LeftArrow, KeyCode.RightArrow);
-		Assert.Equal(-boy.speed * Frame, boy.transform.position.x, 5);
-		Assert.Equal(boy.speed * Frame, boy.transform.position.y, 5);
+		Assert.Equal(before, boy.transform.position);
 	}
 
 	[Theory]
@@ -75,7 +74,7 @@ public class ScriptTests
 		new GameObject("The Boy").transform.position = new Vector3(2, 0, 0);
 		MoveTheFriend friend = new GameObject("The Friend").AddComponent<MoveTheFriend>();
 		Scene.RunFrame(Frame);
-		// 2 units away: 10 units per second, so targetPos is 1/6 right; lerp 0.1 toward it plus (5, 0, 0).
+		// 10 units per second at 2 units away: targetPos is 1/6 right.
 		Assert.Equal((1 / 6f + 5) * 0.1f, friend.transform.position.x, 5);
 		Assert.Equal(0, friend.transform.position.y);
 	}
